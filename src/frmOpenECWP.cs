@@ -140,6 +140,7 @@ namespace ECWJP2Toolbar
             if (!URLFolder.Exists)
             {
                 URLFolder.Create();
+                URLFolder.Refresh();
             }
 			if (URLFolder.Exists == true)
 			{
@@ -660,6 +661,7 @@ namespace ECWJP2Toolbar
 		private void frmOpenECWP_Load(object sender, EventArgs e)
 		{
 			FillURLCBOBox();
+			cboECWPURL.Items.AddRange(ToolbarUtil.GetECWPAddressCache());
 				
 			// Lets Escape trigger btnCancel, which clears _bValid.
 			this.CancelButton = btnCancel;
