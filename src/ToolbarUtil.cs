@@ -34,6 +34,11 @@ namespace ECWJP2Toolbar
 
 		public static void WriteStringToOptionsRegistry(string name, string value)
 		{
+			WriteToOptionsRegistry(name, value);
+		}
+
+		static void WriteToOptionsRegistry(string name, object value)
+		{
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(OPTIONS_KEY))
 			{
 				key.SetValue(name, value);
@@ -182,10 +187,7 @@ namespace ECWJP2Toolbar
 			{
 				addresses.RemoveRange(MaxCachedAddresses, addresses.Count - MaxCachedAddresses);
 			}
-			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(OPTIONS_KEY))
-			{
-				key.SetValue(ECWP_ADDRESS_CACHE, addresses.ToArray(), RegistryValueKind.MultiString);
-			}
+			WriteToOptionsRegistry(ECWP_ADDRESS_CACHE, addresses.ToArray());
 		}
 	}
 }
