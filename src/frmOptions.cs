@@ -15,29 +15,38 @@ namespace ECWJP2Toolbar
 		{
 			bool success = true;
 
-			DirectoryInfo urlDir = new DirectoryInfo(txtURLPath.Text);
-
-			if( urlDir.Exists == true )
+			try
 			{
-				ToolbarUtil.WriteStringToOptionsRegistry( ToolbarUtil.URL_PATH, txtURLPath.Text );
-			}
-			else
-			{
-				// Refresh is needed because DirectoryInfo caches Exists from its first check.
-				Directory.CreateDirectory( urlDir.FullName );
-				urlDir.Refresh();
+				DirectoryInfo urlDir = new DirectoryInfo(txtURLPath.Text);
 
-				if( urlDir.Exists == false )
-				{
-					MessageBox.Show("Invalid path for URL location", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
-					// The other options below are still written; returning false only keeps the
-					// dialog open.
-					success = false;
-				}
-				else
+				if( urlDir.Exists == true )
 				{
 					ToolbarUtil.WriteStringToOptionsRegistry( ToolbarUtil.URL_PATH, txtURLPath.Text );
 				}
+				else
+				{
+					// Refresh is needed because DirectoryInfo caches Exists from its first check.
+					Directory.CreateDirectory( urlDir.FullName );
+					urlDir.Refresh();
+
+					if( urlDir.Exists == false )
+					{
+						MessageBox.Show("Invalid path for URL location", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+						// The other options below are still written; returning false only keeps the
+						// dialog open.
+						success = false;
+					}
+					else
+					{
+						ToolbarUtil.WriteStringToOptionsRegistry( ToolbarUtil.URL_PATH, txtURLPath.Text );
+					}
+				}
+			}
+			catch( Exception )
+			{
+				// An empty or malformed path, or a folder that can't be created.
+				MessageBox.Show("Invalid path for URL location", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+				success = false;
 			}
 
 			// Remote display options
@@ -66,8 +75,9 @@ namespace ECWJP2Toolbar
 
 		private void UpdateMaxCache( int value )
 		{
-			// Out-of-range stored values are ignored, so the slider keeps its current position.
-			if( value >= 0 && value <= 10 )
+			// Values outside the slider's range of 1 to 10 are ignored, so the slider keeps its
+			// current position.
+			if( value >= 1 && value <= 10 )
 			{
 				trkCacheAmount.Value = value;
 				// The slider counts tenths, so 7 shows as "70%".
@@ -77,7 +87,7 @@ namespace ECWJP2Toolbar
 
 		private void UpdateReadWaitTime( int value )
 		{
-			if( value >= 0 && value <= 10 )
+			if( value >= 1 && value <= 10 )
 			{
 				trkRemoteDisplayWaitTime.Value = value;
 
@@ -128,6 +138,7 @@ namespace ECWJP2Toolbar
 
 			// If the user cancels, SelectedPath keeps the preset text, so the path is unchanged.
 			txtURLPath.Text = fbDialog.SelectedPath;
+			fbDialog.Dispose();
 		}
 
 		private void chkRemoteDisplayFullQuality_CheckedChanged( object sender, EventArgs e )

@@ -79,6 +79,29 @@ namespace ECWJP2Toolbar.Tests
 			Assert.AreNotEqual(42, Ui.Find<TrackBar>(options, "trkCacheAmount").Value);
 			Assert.AreEqual("", Ui.Find<TextBox>(options, "txtCacheDisplay").Text);
 			options.Close();
+
+			// 0 is below the sliders' range of 1 to 10 too.
+			ToolbarUtil.WriteStringToOptionsRegistry(ToolbarUtil.MAX_CACHE, "0");
+			ToolbarUtil.WriteStringToOptionsRegistry(ToolbarUtil.READ_WAIT_TIME, "0");
+			options = ShowOptions();
+			Assert.IsFalse(options.IsDisposed);
+			Assert.AreEqual("", Ui.Find<TextBox>(options, "txtCacheDisplay").Text);
+			Assert.AreEqual("", Ui.Find<TextBox>(options, "txtRemoteDisplayWaitTime").Text);
+			options.Close();
+		}
+
+		[Test]
+		public void OKWithAPathThatCannotBeAFolderSaysSoAndStaysOpen()
+		{
+			string file = Path.GetTempFileName();
+			frmOptions options = ShowOptions();
+			foreach (string path in new[] { "", file })
+			{
+				Ui.Find<TextBox>(options, "txtURLPath").Text = path;
+				Assert.AreEqual(new[] { "Invalid path for URL location" }, Ui.During(delegate { Ui.Click(options, "btnOK"); }), path);
+				Assert.IsFalse(options.IsDisposed);
+			}
+			options.Close();
 		}
 
 		[Test]
