@@ -265,12 +265,12 @@ namespace ECWJP2Toolbar
 				imageFileName = remainder;
 			}
 
-			string urlFile = sURLLocation + "\\" + serverName + "\\" +
-                             imageFileName.Replace('/', '#') + ".url";
+			string urlFile = serverName + "\\" + imageFileName.Replace('/', '#') + ".url";
 			
-			// Applied to the whole path, including the location and server parts.
+			// Applied to the server and image parts; the location is kept as the options name it.
 			urlFile = urlFile.Replace('(','-');
 			urlFile = urlFile.Replace(')','-');
+			urlFile = sURLLocation + "\\" + urlFile;
 			FileInfo urlFI = new FileInfo(urlFile);
 			if (urlFI.Exists)
 			{

@@ -150,6 +150,9 @@ namespace ECWJP2Toolbar.Tests
 		[Test]
 		public void AddLayerWritesTheUrlFileRemembersTheAddressAndCloses()
 		{
+			// A URL location whose name holds parentheses is kept as it is.
+			urlLocation += " (copy)";
+			ToolbarUtil.WriteStringToOptionsRegistry(ToolbarUtil.URL_PATH, urlLocation);
 			string address = "ecwp://" + server + "/new/image.ecw|bob|pw";
 			frmOpenECWP open = ShowOpen();
 			Ui.Find<ComboBox>(open, "cboECWPURL").Text = address;
