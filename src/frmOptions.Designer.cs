@@ -278,7 +278,7 @@ namespace ECWJP2Toolbar
 			this.ShowInTaskbar = false;
 			this.Text = "ECW JPEG 2000 Options";
 			this.TopMost = true;
-			this.Load += new System.EventHandler( this.frmOpenECWP_Load );
+			this.Load += new System.EventHandler( this.frmOptions_Load );
 			this.grpOpenRemoteOptions.ResumeLayout( false );
 			this.grpOpenRemoteOptions.PerformLayout();
 			( (System.ComponentModel.ISupportInitialize)( this.trkRemoteDisplayWaitTime ) ).EndInit();

@@ -118,7 +118,7 @@ namespace ECWJP2Toolbar
 			txtURLPath.Text = ToolbarUtil.GetDefaultURLLocation();
 		}
 
-		private void frmOpenECWP_Load( object sender, EventArgs e )
+		private void frmOptions_Load( object sender, EventArgs e )
 		{
 			// The ranges must be set before LoadFromRegistry, because assigning a TrackBar Value
 			// outside its range throws.
