@@ -784,8 +784,8 @@ namespace ECWJP2Toolbar
 
 		private void cboServerName_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Enter (13) is consumed here and acts as the button press.
-			if (e.KeyChar == 13)
+			// Enter is consumed here and acts as the button press.
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				e.Handled = true;
 				GetCatalog();
@@ -794,7 +794,7 @@ namespace ECWJP2Toolbar
 
 		private void cboECWPURL_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				e.Handled = true;
 				OpenRemoteImage();
